@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class DontDestroyOnLoad : MonoBehaviour {
+	void Awake(){
+		DontDestroyOnLoad (this.gameObject);
+	}
+}
