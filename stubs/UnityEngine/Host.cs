@@ -87,7 +87,7 @@ namespace UnityEngine
 		/// <summary>
 		/// Does a scene's wiring for the fields left unset: each public GameObject, component, clip
 		/// or sprite field gets a new blank object named after the field (a component on a new
-		/// GameObject of that name), as a scene would have referenced one. Fields named in unset stay empty.
+		/// GameObject of that name), as a scene would have referenced one; an array field an empty array. Fields named in unset stay empty.
 		/// </summary>
 		public static T Wire<T> (T component, params string[] unset) where T : Component
 		{
@@ -95,6 +95,7 @@ namespace UnityEngine
 				if (f.GetValue (component) is Object set && set || Array.IndexOf (unset, f.Name) >= 0) continue;
 				if (f.FieldType == typeof (GameObject)) f.SetValue (component, new GameObject (f.Name));
 				else if (typeof (Component).IsAssignableFrom (f.FieldType)) f.SetValue (component, new GameObject (f.Name).AddComponent (f.FieldType));
+				else if (f.FieldType.IsArray && f.GetValue (component) == null) f.SetValue (component, Array.CreateInstance (f.FieldType.GetElementType (), 0));
 				else if (f.FieldType == typeof (AudioClip) || f.FieldType == typeof (Sprite)) {
 					Object asset = (Object) Activator.CreateInstance (f.FieldType);
 					asset.name = f.Name;
