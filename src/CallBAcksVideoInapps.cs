@@ -23,7 +23,7 @@ public class CallBAcksVideoInapps : MonoBehaviour {
 			} else if (GirlGameConfigs.currentRewardDetrails == GTARewardType.x2coins) {
 				LevelCompleteScript.inst.DoubleScore ();
 			} else if (GirlGameConfigs.currentRewardDetrails == GTARewardType.LFFreeCoins) {
-				LevelCompleteScript.inst.FreeCoins ();
+				LevelFailScript.inst.FreeCoins ();
 			}
 		}
 	}

@@ -118,11 +118,11 @@ public class LevelFailScript : MonoBehaviour
 				else if (PlayerPrefs.GetInt("ClickedLevel") == 1)
 				{
 					Debug.Log("First");
-					// With IsIntroDone at exactly 1, level 1 sets the target scene but schedules
-					// no load, so the button does nothing visible.
+					// Level 1 retries Level1 through Loading, like every other level.
 					if(PlayerPrefs.GetInt("IsIntroDone") == 1)
 					{
 						Loading.LevelToLoad = "Level" + PlayerPrefs.GetInt("ClickedLevel");
+						Invoke("CallNextPage", 0.6f);
 					}else
 					{
 						Loading.LevelToLoad = "Level" + PlayerPrefs.GetInt("ClickedLevel");

@@ -102,11 +102,11 @@ public class LevelSelection : MonoBehaviour {
 														}
 														else if(i==1){
 															Debug.Log ("First");
-															// Once IsIntroDone is 1, only the scene name is set
-															// and no load is scheduled.
+															// Level1 loads through Loading, like every other level.
 															if(PlayerPrefs.GetInt("IsIntroDone")==1)
 															{
 																Loading.LevelToLoad = "Level" + i;	                          
+																Invoke("CallNextPage", 0.6f);
 															}
 															else
 															{
