@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 Host.Reset ();
-Host.SceneLoaded = Build;
+Host.SceneLoaded = Scenes.Build;
 Application.LoadLevel ("Splash");
 Until ("Menu");
 Tap ("ClaimBtn", () => Find<DailyBonusScript> ().DailyFunction ("ClaimBtn"));
@@ -44,100 +44,6 @@ Tap ("NextBtn", () => Find<LevelSelectionNew> ().ButtonActions ("NextBtn"));
 Until ("Level1");
 Console.WriteLine ("Reached Level1.");
 
-static void Build (string scene)
-{
-	Console.WriteLine ("== Scene " + scene);
-	GameObject sound = new GameObject ("SoundController");
-	sound.AddComponent<AudioSource> ();
-	sound.AddComponent<AudioSource> ();
-	Host.Wire (sound.AddComponent<SoundController> ());
-	switch (scene) {
-	case "Splash":
-		new GameObject ("Splash").AddComponent<LoadMainMenu> ();
-		break;
-	case "Menu":
-		if (!GirlGameConfigs.mee) {
-			GameObject ads = new GameObject ("AdsObj");
-			ads.AddComponent<DontDestroyOnLoad> ();
-			ads.AddComponent<CallBAcksVideoInapps> ();
-			GirlGameConfigs configs = ads.AddComponent<GirlGameConfigs> ();
-			configs.skus = new[] { "noads", "coins1", "coins2", "coins3", "coins4", "allplayers", "alllevels", "everything" };
-			configs.videoRewardCoinsToAdd = 500;
-			ads.AddComponent<NewUI> ().MoreGamesUrl = "https://play.google.com/store/apps/developer?id=Example";
-		}
-		DailyBonusScript daily = new GameObject ("DailyBonus").AddComponent<DailyBonusScript> ();
-		daily.MenuObj = new GameObject ("MenuObj");
-		daily.MenuObj.AddComponent<Animator> ();
-		daily.MenuObj.AddComponent<MenuScript> ();
-		daily.TodayClaimBtn = Img ("TodayClaimBtn");
-		Host.Wire (daily);
-		break;
-	case "CharSel":
-		CharSelection select = new GameObject ("CharSel").AddComponent<CharSelection> ();
-		select.Players = new GameObject[9];
-		select.PlayerPricesTexts = new Text[9];
-		for (int i = 0; i < 9; i++) {
-			select.Players [i] = new GameObject ("Model" + (i + 1));
-			select.PlayerPricesTexts [i] = Img ("Price" + (i + 1)).AddComponent<Text> ();
-		}
-		Host.Wire (select);
-		break;
-	case "IntroLevel":
-		GameObject player = new GameObject ("Player") { tag = "Player" };
-		player.AddComponent<Animator> ();
-		PlayerController hero = player.AddComponent<PlayerController> ();
-		hero.HealthOfThePlayer = 100;
-		hero.TimeToIncreasePower = 10;
-		hero.IsIntroLevel = hero.Throwlevel = true;
-		hero.LiftObjRef = new GameObject ("Reach");
-		hero.LiftObjRef.transform.parent = player.transform;
-		hero.LiftObjRef.AddComponent<CheckingWhichObjToLift> ();
-		hero.RightLeg = new GameObject ("RightLeg");
-		hero.RightLeg.AddComponent<BoxCollider> ().enabled = false;
-		hero.LeftLeg = new GameObject ("LeftLeg");
-		hero.LeftLeg.AddComponent<BoxCollider> ().enabled = false;
-		Host.Wire (hero, "TempForStoringLiftedObj", "EnemyObjects", "KeyObject");
-		GameObject car = new GameObject ("Car") { tag = "CarObj" };
-		car.transform.position = new Vector3 (0, 0, 2);
-		car.AddComponent<Rigidbody> ().mass = 1200;
-		car.AddComponent<BoxCollider> ();
-		car.AddComponent<MoveChar> ();
-		new GameObject ("Destination") { tag = "Destination" }.AddComponent<BoxCollider> ();
-		UiManager ui = new GameObject ("HUD").AddComponent<UiManager> ();
-		ui.SuperPowerImg = Img ("SuperPowerImg");
-		ui.HealthOfPlayer = Img ("HealthOfPlayer");
-		Host.Wire (ui, "PlayerObj");
-		GameObject stick = new GameObject ("Stick");
-		stick.AddComponent<NewTouch> ();
-		Img ("Knob").transform.parent = stick.transform;
-		break;
-	case "Levelcomplete":
-		Host.Wire (new GameObject ("LevelComplete").AddComponent<LevelCompleteScript> ());
-		break;
-	case "LevelSelectionNew":
-		LevelSelectionNew levels = new GameObject ("LevelSelection").AddComponent<LevelSelectionNew> ();
-		levels.AllLevels = new GameObject[25];
-		levels.LockedLevels = new GameObject[25];
-		for (int i = 0; i < 25; i++) {
-			levels.AllLevels [i] = Img ("Level" + (i + 1));
-			levels.LockedLevels [i] = new GameObject ("Locked" + (i + 1));
-		}
-		levels.PresentLevel = new GameObject[0];
-		Host.Wire (levels);
-		break;
-	case "Loading":
-		Host.Wire (new GameObject ("Loading").AddComponent<Loading> ());
-		break;
-	}
-}
-
-static GameObject Img (string name)
-{
-	GameObject go = new GameObject (name);
-	go.AddComponent<Image> ();
-	return go;
-}
-
 static T Find<T> () where T : UnityEngine.Object { return UnityEngine.Object.FindObjectsOfType<T> () [0]; }
 
 static void Tap (string button, Action press)
@@ -151,4 +57,140 @@ static void Until (string scene)
 {
 	for (int i = 0; i < 2000 && Application.loadedLevelName != scene; i++) Host.Frame ();
 	if (Application.loadedLevelName != scene) throw new InvalidOperationException ("Stuck in " + Application.loadedLevelName + ", expected " + scene);
+}
+
+/// <summary>What the Unity scenes on the first-run path hold, built as each loads.</summary>
+public static class Scenes
+{
+	public static void Build (string scene)
+	{
+		Console.WriteLine ("== Scene " + scene);
+		Sound ();
+		switch (scene) {
+		case "Splash":
+			new GameObject ("Splash").AddComponent<LoadMainMenu> ();
+			break;
+		case "Menu":
+			if (!GirlGameConfigs.mee) Ads ();
+			Menu ();
+			break;
+		case "CharSel":
+			CharacterSelect ();
+			break;
+		case "IntroLevel":
+			PlayerController hero = Hero ();
+			hero.TimeToIncreasePower = 10;
+			hero.IsIntroLevel = hero.Throwlevel = true;
+			GameObject car = new GameObject ("Car") { tag = "CarObj" };
+			car.transform.position = new Vector3 (0, 0, 2);
+			car.AddComponent<Rigidbody> ().mass = 1200;
+			car.AddComponent<BoxCollider> ();
+			car.AddComponent<MoveChar> ();
+			new GameObject ("Destination") { tag = "Destination" }.AddComponent<BoxCollider> ();
+			Hud ();
+			break;
+		case "Levelcomplete":
+			Host.Wire (new GameObject ("LevelComplete").AddComponent<LevelCompleteScript> ());
+			break;
+		case "LevelSelectionNew":
+			LevelSelect ();
+			break;
+		case "Loading":
+			Host.Wire (new GameObject ("Loading").AddComponent<Loading> ());
+			break;
+		}
+	}
+
+	public static SoundController Sound ()
+	{
+		GameObject sound = new GameObject ("SoundController");
+		sound.AddComponent<AudioSource> ();
+		sound.AddComponent<AudioSource> ();
+		return Host.Wire (sound.AddComponent<SoundController> ());
+	}
+
+	/// <summary>The kept ads object, with the eight products the store sells.</summary>
+	public static GirlGameConfigs Ads ()
+	{
+		GameObject ads = new GameObject ("AdsObj");
+		ads.AddComponent<DontDestroyOnLoad> ();
+		ads.AddComponent<CallBAcksVideoInapps> ();
+		GirlGameConfigs configs = ads.AddComponent<GirlGameConfigs> ();
+		configs.skus = new[] { "noads", "coins1", "coins2", "coins3", "coins4", "allplayers", "alllevels", "everything" };
+		configs.videoRewardCoinsToAdd = 500;
+		ads.AddComponent<NewUI> ().MoreGamesUrl = "https://play.google.com/store/apps/developer?id=Example";
+		return configs;
+	}
+
+	public static DailyBonusScript Menu ()
+	{
+		DailyBonusScript daily = new GameObject ("DailyBonus").AddComponent<DailyBonusScript> ();
+		daily.MenuObj = new GameObject ("MenuObj");
+		daily.MenuObj.AddComponent<Animator> ();
+		daily.MenuObj.AddComponent<MenuScript> ();
+		daily.TodayClaimBtn = Img ("TodayClaimBtn");
+		return Host.Wire (daily);
+	}
+
+	public static CharSelection CharacterSelect ()
+	{
+		CharSelection select = new GameObject ("CharSel").AddComponent<CharSelection> ();
+		select.Players = new GameObject[9];
+		select.PlayerPricesTexts = new Text[9];
+		for (int i = 0; i < 9; i++) {
+			select.Players [i] = new GameObject ("Model" + (i + 1));
+			select.PlayerPricesTexts [i] = Img ("Price" + (i + 1)).AddComponent<Text> ();
+		}
+		return Host.Wire (select);
+	}
+
+	/// <summary>The hero with his reach trigger, legs and revive offer (hidden), and the stick.</summary>
+	public static PlayerController Hero ()
+	{
+		GameObject player = new GameObject ("Player") { tag = "Player" };
+		player.AddComponent<Animator> ();
+		PlayerController hero = player.AddComponent<PlayerController> ();
+		hero.HealthOfThePlayer = 100;
+		hero.LiftObjRef = new GameObject ("Reach");
+		hero.LiftObjRef.transform.parent = player.transform;
+		hero.LiftObjRef.AddComponent<CheckingWhichObjToLift> ();
+		hero.RightLeg = new GameObject ("RightLeg");
+		hero.RightLeg.AddComponent<BoxCollider> ().enabled = false;
+		hero.LeftLeg = new GameObject ("LeftLeg");
+		hero.LeftLeg.AddComponent<BoxCollider> ().enabled = false;
+		hero.SaveMeObj = new GameObject ("SaveMe");
+		hero.SaveMeObj.SetActive (false);
+		Host.Wire (hero, "TempForStoringLiftedObj", "EnemyObjects", "KeyObject", "EnemyObj", "EnemyAnimator");
+		GameObject stick = new GameObject ("Stick");
+		stick.AddComponent<NewTouch> ();
+		Img ("Knob").transform.parent = stick.transform;
+		return hero;
+	}
+
+	public static UiManager Hud ()
+	{
+		UiManager hud = new GameObject ("HUD").AddComponent<UiManager> ();
+		hud.SuperPowerImg = Img ("SuperPowerImg");
+		hud.HealthOfPlayer = Img ("HealthOfPlayer");
+		return Host.Wire (hud, "PlayerObj");
+	}
+
+	public static LevelSelectionNew LevelSelect ()
+	{
+		LevelSelectionNew levels = new GameObject ("LevelSelection").AddComponent<LevelSelectionNew> ();
+		levels.AllLevels = new GameObject[25];
+		levels.LockedLevels = new GameObject[25];
+		for (int i = 0; i < 25; i++) {
+			levels.AllLevels [i] = Img ("Level" + (i + 1));
+			levels.LockedLevels [i] = new GameObject ("Locked" + (i + 1));
+		}
+		return Host.Wire (levels);
+	}
+
+	public static GameObject Img (string name)
+	{
+		GameObject go = new GameObject (name);
+		go.AddComponent<Image> ();
+		return go;
+	}
 }

@@ -3,6 +3,7 @@ using Prime31;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Scenes;
 
 public class CharSelectionTests : Game
 {
@@ -10,11 +11,7 @@ public class CharSelectionTests : Game
 	{
 		Sound ();
 		Ads ();
-		CharSelection select = new GameObject ("CharSel").AddComponent<CharSelection> ();
-		select.Players = Objects ("Model", 9);
-		select.PlayerPricesTexts = new Text[9];
-		for (int i = 0; i < 9; i++) select.PlayerPricesTexts [i] = Img ("Price" + (i + 1)).AddComponent<Text> ();
-		Host.Wire (select);
+		CharSelection select = CharacterSelect ();
 		Host.Frame ();
 		return select;
 	}
@@ -79,7 +76,7 @@ public class CharSelectionTests : Game
 	public void UnlockAllCharsAsksBillingForItsProduct ()
 	{
 		Screen ().ButtonActions ("UnlockAllChars");
-		Assert.Contains ("Billing asked to buy sku5", Host.Log);
+		Assert.Contains ("Billing asked to buy allplayers", Host.Log);
 		Assert.Equal (0, PlayerPrefs.GetInt ("Player9Buyed"));
 	}
 }
@@ -90,10 +87,7 @@ public class LevelSelectTests : Game
 	{
 		Sound ();
 		Ads ();
-		LevelSelectionNew levels = new GameObject ("LevelSelection").AddComponent<LevelSelectionNew> ();
-		levels.AllLevels = Objects ("Level", 25, true);
-		levels.LockedLevels = Objects ("Locked", 25);
-		Host.Wire (levels);
+		LevelSelectionNew levels = LevelSelect ();
 		foreach (GameObject level in levels.AllLevels) level.SetActive (false);
 		Host.Frame ();
 		return levels;
@@ -138,7 +132,7 @@ public class LevelSelectTests : Game
 	{
 		LevelSelectionNew levels = Screen ();
 		levels.ButtonActions ("UnlockAllLevels");
-		Assert.Contains ("Billing asked to buy sku6", Host.Log);
+		Assert.Contains ("Billing asked to buy alllevels", Host.Log);
 		levels.ButtonActions ("BackBtn");
 		Host.Frame ();
 		Assert.Equal ("CharSel", Application.loadedLevelName);

@@ -3,6 +3,7 @@ using Prime31;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Scenes;
 
 public class SplashTests : Game
 {
@@ -26,15 +27,10 @@ public class SplashTests : Game
 
 public class DailyBonusTests : Game
 {
-	static DailyBonusScript Menu ()
+	static DailyBonusScript Screen ()
 	{
 		Sound ();
-		DailyBonusScript daily = new GameObject ("DailyBonus").AddComponent<DailyBonusScript> ();
-		daily.MenuObj = new GameObject ("MenuObj");
-		daily.MenuObj.AddComponent<Animator> ();
-		daily.MenuObj.AddComponent<MenuScript> ();
-		daily.TodayClaimBtn = Img ("TodayClaimBtn");
-		Host.Wire (daily);
+		DailyBonusScript daily = Menu ();
 		Host.Frame ();
 		return daily;
 	}
@@ -55,7 +51,7 @@ public class DailyBonusTests : Game
 	[Fact]
 	public void FirstVisitGrantsDayOneAndClaimClosesThePanel ()
 	{
-		DailyBonusScript daily = Menu ();
+		DailyBonusScript daily = Screen ();
 		Assert.True (UnityEngine.Advertisements.Advertisement.isInitialized);
 		Assert.Equal (1000, PlayerPrefs.GetInt ("TotalScore"));
 		Assert.True (daily.DailyBonusObj.activeSelf);
@@ -76,7 +72,7 @@ public class DailyBonusTests : Game
 	public void SameDayAfterAClaimHidesThePanelAndPaysNothing ()
 	{
 		Claimed (0, 1, 1);
-		DailyBonusScript daily = Menu ();
+		DailyBonusScript daily = Screen ();
 		Assert.False (daily.DailyBonusObj.activeSelf);
 		Assert.True (daily.MenuObj.GetComponent<Animator> ().enabled);
 		Assert.Equal (0, PlayerPrefs.GetInt ("TotalScore"));
@@ -86,7 +82,7 @@ public class DailyBonusTests : Game
 	public void SkippedDayStartsTheStreakAgain ()
 	{
 		Claimed (3, 2, 4);
-		Menu ();
+		Screen ();
 		Assert.Equal (1, PlayerPrefs.GetInt ("CurrentDayCount"));
 		Assert.Equal (1000, PlayerPrefs.GetInt ("TotalScore"));
 	}
@@ -102,7 +98,7 @@ public class DailyBonusTests : Game
 	{
 		Claimed (1, 1, day - 1);
 		foreach (string owned in new[] { "Player1SunGlass1", "Player1Hats1", "Player1Mask1", "Player1Weapon1" }) PlayerPrefs.SetInt (owned, 1);
-		DailyBonusScript daily = Menu ();
+		DailyBonusScript daily = Screen ();
 		Assert.Equal (day, PlayerPrefs.GetInt ("CurrentDayCount"));
 		Assert.Equal (coins, PlayerPrefs.GetInt ("TotalScore"));
 		if (item != null) Assert.Equal (1, PlayerPrefs.GetInt (item));
@@ -195,7 +191,7 @@ public class StoreTests : Game
 		StoreScript store = Make<StoreScript> ();
 		Host.Frame ();
 		store.StoreButtonAction ("Buy5");
-		Assert.Contains ("Billing asked to buy sku7", Host.Log);
+		Assert.Contains ("Billing asked to buy everything", Host.Log);
 		Assert.Equal (0, PlayerPrefs.GetInt ("UnLockedLevels"));
 		Assert.Contains (Host.Log, line => line.StartsWith ("Toast: Purchase failed"));
 	}

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Scenes;
 
 public class HeroTests : Game
 {
@@ -13,10 +14,7 @@ public class HeroTests : Game
 		Load (scene);
 		Sound ();
 		hero = Hero ();
-		hud = new GameObject ("HUD").AddComponent<UiManager> ();
-		hud.SuperPowerImg = Img ("SuperPowerImg");
-		hud.HealthOfPlayer = Img ("HealthOfPlayer");
-		Host.Wire (hud, "PlayerObj");
+		hud = Hud ();
 		Host.Frame ();
 	}
 
@@ -271,7 +269,7 @@ public class HeroTests : Game
 		Ads ();
 		Host.Frame ();
 		hud.ButtonActions ("PauseMoreGames");
-		Assert.Contains ("OpenURL market://more", Host.Log);
+		Assert.Contains ("OpenURL " + NewUI.Instance.MoreGamesUrl, Host.Log);
 		hud.ButtonActions ("PauseRetry");
 		Host.Frame ();
 		Assert.Equal ("Level2", Application.loadedLevelName);

@@ -3,6 +3,7 @@ using Prime31;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Scenes;
 
 public class LevelCompleteTests : Game
 {
@@ -75,7 +76,7 @@ public class LevelCompleteTests : Game
 	{
 		LevelCompleteScript screen = Screen (2, 5);
 		screen.LevelCompleteButtonAction ("MoreGames");
-		Assert.Contains ("OpenURL market://more", Host.Log);
+		Assert.Contains ("OpenURL " + NewUI.Instance.MoreGamesUrl, Host.Log);
 		screen.LevelCompleteButtonAction ("Share");
 		Assert.Contains ("Android com.unity3d.player.UnityPlayer.currentActivity.startActivity(android.content.Intent)", Host.Log);
 		screen.LevelCompleteButtonAction ("Home");
@@ -126,9 +127,9 @@ public class LevelFailTests : Game
 	{
 		LevelFailScript screen = Screen (4, 1);
 		screen.LevelFailButtonAction ("UnlockAllLevels");
-		Assert.Contains ("Billing asked to buy sku6", Host.Log);
+		Assert.Contains ("Billing asked to buy alllevels", Host.Log);
 		screen.LevelFailButtonAction ("MoreGames");
-		Assert.Contains ("OpenURL market://more", Host.Log);
+		Assert.Contains ("OpenURL " + NewUI.Instance.MoreGamesUrl, Host.Log);
 		screen.LevelFailButtonAction ("Home");
 		Host.Frame ();
 		Assert.Equal ("Menu", Application.loadedLevelName);
@@ -200,19 +201,19 @@ public class RewardsAndPurchasesTests : Game
 	}
 
 	[Theory]
-	[InlineData ("sku1", "TotalScore", 10000)]
-	[InlineData ("sku4", "TotalScore", 200000)]
-	[InlineData ("sku5", "Player9Buyed", 1)]
-	[InlineData ("sku6", "UnLockedLevels", 25)]
-	[InlineData ("sku7", "Player2Buyed", 1)]
-	public void PaidPurchaseGrantsBySku (string sku, string key, int value)
+	[InlineData (1, "TotalScore", 10000)]
+	[InlineData (4, "TotalScore", 200000)]
+	[InlineData (5, "Player9Buyed", 1)]
+	[InlineData (6, "UnLockedLevels", 25)]
+	[InlineData (7, "Player2Buyed", 1)]
+	public void PaidPurchaseGrantsBySku (int sku, string key, int value)
 	{
 		Ads ();
 		Host.Frame ();
-		GoogleIAB.purchaseProduct (sku);
+		GoogleIAB.purchaseProduct (GirlGameConfigs.mee.skus [sku]);
 		Assert.Equal (0, PlayerPrefs.GetInt (key));
 		GoogleIAB.AnswerPaidForTests (true);
-		GoogleIAB.purchaseProduct (sku);
+		GoogleIAB.purchaseProduct (GirlGameConfigs.mee.skus [sku]);
 		Assert.Equal (value, PlayerPrefs.GetInt (key));
 	}
 
@@ -241,7 +242,7 @@ public class InterstitialTests : Game
 		Assert.Contains ("showRotationAds_Start=lc", Host.Log);
 		Assert.Contains ("showRotationAds_End = lc", Host.Log);
 		GoogleIAB.AnswerPaidForTests (true);
-		GoogleIAB.purchaseProduct ("sku0");
+		GoogleIAB.purchaseProduct (GirlGameConfigs.mee.skus [0]);
 		Assert.Equal ("true", PlayerPrefs.GetString ("NoAdsDone"));
 		Host.Log.Clear ();
 		Load ("LevelFail");

@@ -4,6 +4,7 @@ using UnityEngine.EventSystems;
 using ThirdPersonCamera;
 using UnityEngine.UI;
 using Xunit;
+using static Scenes;
 
 public class TutorialTests : Game
 {

@@ -28,7 +28,6 @@ namespace UnityEngine
 		public void SetInteger (string name, int value) { integers [name] = value; }
 		public int GetInteger (string name) { return integers.TryGetValue (name, out int v) ? v : 0; }
 		public void SetLayerWeight (int layerIndex, float weight) { weights [layerIndex] = weight; }
-		public float GetLayerWeight (int layerIndex) { return weights.TryGetValue (layerIndex, out float w) ? w : layerIndex == 0 ? 1 : 0; }
 		public void CrossFade (string stateName, float transitionDuration) { state = stateName; stateTime = 0; }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo (int layerIndex) { return new AnimatorStateInfo (state, stateTime); }
 

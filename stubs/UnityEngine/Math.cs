@@ -9,7 +9,6 @@ namespace UnityEngine
 	{
 		public float x, y;
 		public Vector2 (float x, float y) { this.x = x; this.y = y; }
-		public static Vector2 zero { get { return new Vector2 (0, 0); } }
 		public static Vector2 Lerp (Vector2 a, Vector2 b, float t) { t = Mathf.Clamp01 (t); return new Vector2 (a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t); }
 		public static implicit operator Vector3 (Vector2 v) { return new Vector3 (v.x, v.y, 0); }
 		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }

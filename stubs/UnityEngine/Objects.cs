@@ -185,7 +185,6 @@ namespace UnityEngine
 		public string tag { get { return go.tag; } set { go.tag = value; } }
 		public T GetComponent<T> () { return go.GetComponent<T> (); }
 		public T[] GetComponents<T> () { return go.GetComponents<T> (); }
-		public T GetComponentInChildren<T> () { return go.GetComponentInChildren<T> (); }
 		public T[] GetComponentsInChildren<T> () { return go.GetComponentsInChildren<T> (); }
 		public void SendMessage (string methodName, object value = null) { go.SendMessage (methodName, value); }
 		internal virtual Component Copy () { return (Component) MemberwiseClone (); }
@@ -246,9 +245,7 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild (int index) { return children [index]; }
-		public int GetSiblingIndex () { return parentTransform == null ? 0 : parentTransform.children.IndexOf (this); }
 		public void SetAsLastSibling ()
 		{
 			if (parentTransform == null) return;
