@@ -165,7 +165,8 @@ namespace UnityEngine
 			}
 			if (m == null) return null;
 			object result = null;
-			object[] args = m.GetParameters ().Length == 0 ? null : new[] { arg ?? m.GetParameters () [0].DefaultValue };
+			ParameterInfo[] parameters = m.GetParameters ();
+			object[] args = parameters.Length == 0 ? null : new[] { arg ?? (parameters [0].HasDefaultValue ? parameters [0].DefaultValue : null) };
 			Guard (mb, name, () => result = m.Invoke (mb, args));
 			return result;
 		}
