@@ -157,7 +157,7 @@ namespace UnityEngine
 
 		internal GameObject Clone (Transform parent)
 		{
-			GameObject copy = new GameObject (name.EndsWith ("(Clone)") || parent != null ? name : name + "(Clone)");
+			GameObject copy = new GameObject (parent != null ? name : name + "(Clone)");
 			copy.tag = tag;
 			copy.active = active;
 			copy.transform.localPosition = transform.localPosition;
