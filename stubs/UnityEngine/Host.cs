@@ -32,7 +32,7 @@ namespace UnityEngine
 		internal static bool mouseUp;
 		internal static Vector3 mousePosition;
 		internal static string pendingLevel;
-		static int frameCount;
+		internal static int Frames { get; private set; }
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
 
 		internal sealed class Timer
@@ -56,7 +56,7 @@ namespace UnityEngine
 
 		public static void Frame ()
 		{
-			frameCount++;
+			Frames++;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Labels.Clear ();
@@ -74,7 +74,7 @@ namespace UnityEngine
 			RunTimers ();
 			foreach (Coroutine c in routines.ToArray ()) {
 				if (c.done || !c.owner || !c.owner.gameObject.activeInHierarchy) routines.Remove (c);
-				else if (Time.time >= c.resumeAt && c.frame < frameCount) Guard (c.owner, "coroutine", c.Step);
+				else if (Time.time >= c.resumeAt && c.frame < Frames) Guard (c.owner, "coroutine", c.Step);
 			}
 			Send ("LateUpdate");
 			Send ("OnGUI");
@@ -222,6 +222,5 @@ namespace UnityEngine
 			timers.RemoveAll (t => t.owner == c);
 		}
 
-		internal static int Frames { get { return frameCount; } }
 	}
 }
