@@ -895,6 +895,24 @@ public class DailyBonusScript : MonoBehaviour {
 					}
 				}
 
+				if(PlayerPrefs.GetInt("SelectedChar")==6)
+				{
+					if(PlayerPrefs.GetInt("Player6Mask1")==0)
+					{
+						PlayerPrefs.SetInt("Player6Mask1",1);
+					}
+
+					else if(PlayerPrefs.GetInt("Player6Mask2")==0)
+					{
+						PlayerPrefs.SetInt("Player6Mask2",1);
+					}
+
+					else if(PlayerPrefs.GetInt("Player6Mask3")==0)
+					{
+						PlayerPrefs.SetInt("Player6Mask3",1);
+					}
+				}
+
 				if(PlayerPrefs.GetInt("SelectedChar")==7)
 				{
 					if(PlayerPrefs.GetInt("Player7Mask1")==0)

@@ -31,6 +31,7 @@ public class LevelCompleteScript : MonoBehaviour
 
 	public int RandomNum;
 	public GameObject LevelUpObj;
+	bool FirstClear;
 	
 	static string subject = "Super Hero Games";
 	static string body = "https://play.google.com/store/apps/details?id=com.example.herogame";
@@ -67,7 +68,8 @@ public class LevelCompleteScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("UnLockedLevels", 25);
 		}
-		if (PlayerPrefs.GetInt("ClickedLevel") == PlayerPrefs.GetInt("UnLockedLevels"))
+		FirstClear = PlayerPrefs.GetInt("ClickedLevel") == PlayerPrefs.GetInt("UnLockedLevels");
+		if (FirstClear)
 		{
 			PlayerPrefs.SetInt("UnLockedLevels", PlayerPrefs.GetInt("UnLockedLevels") + 1);
 			if (PlayerPrefs.GetInt("UnLockedLevels") >= 25)
@@ -193,7 +195,7 @@ public class LevelCompleteScript : MonoBehaviour
 
 	public void DoubleScore()
 	{
-		if (PlayerPrefs.GetInt("ClickedLevel") == PlayerPrefs.GetInt("UnLockedLevels"))
+		if (FirstClear)
 		{
 			if (PlayerPrefs.GetInt("UnLockedLevels") <= 10)
 			{
@@ -223,7 +225,7 @@ public class LevelCompleteScript : MonoBehaviour
 
 	public void FreeCoins()
 	{
-		if (PlayerPrefs.GetInt("ClickedLevel") == PlayerPrefs.GetInt("UnLockedLevels"))
+		if (FirstClear)
 		{
 			if (PlayerPrefs.GetInt("UnLockedLevels") <= 10)
 			{

@@ -67,5 +67,8 @@ public class SmoothFollowCSharp : MonoBehaviour {
 
 		// Set the height of the camera
 		transform.position = new Vector3(transform.position.x,currentHeight,transform.position.z);
+
+		// Always look at the target
+		transform.LookAt (target);
 	}
 }

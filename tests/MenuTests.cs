@@ -94,10 +94,12 @@ public class DailyBonusTests : Game
 	[InlineData (5, "Player1Mask2", 0)]
 	[InlineData (6, "Player1SunGlass2", 10000)]
 	[InlineData (8, "Player1Weapon2", 0)]
-	public void NextDayGrantsThatDaysRewardToTheNextUnownedSlot (int day, string item, int coins)
+	[InlineData (5, "Player6Mask2", 0, 6)]
+	public void NextDayGrantsThatDaysRewardToTheNextUnownedSlot (int day, string item, int coins, int character = 1)
 	{
 		Claimed (1, 1, day - 1);
-		foreach (string owned in new[] { "Player1SunGlass1", "Player1Hats1", "Player1Mask1", "Player1Weapon1" }) PlayerPrefs.SetInt (owned, 1);
+		PlayerPrefs.SetInt ("SelectedChar", character);
+		foreach (string owned in new[] { "SunGlass1", "Hats1", "Mask1", "Weapon1" }) PlayerPrefs.SetInt ("Player" + character + owned, 1);
 		DailyBonusScript daily = Screen ();
 		Assert.Equal (day, PlayerPrefs.GetInt ("CurrentDayCount"));
 		Assert.Equal (coins, PlayerPrefs.GetInt ("TotalScore"));

@@ -62,12 +62,14 @@ public class LevelCompleteTests : Game
 	}
 
 	[Theory]
-	[InlineData ("DoubleCoins", 25, 21000 + 42000)]
-	[InlineData ("FreeCoins", 25, 21000 + 24000)]
-	[InlineData ("FreeCoins", 2, 1500 + 4500)]
-	public void VideoButtonsPayByTheBandOnceWatched (string button, int clicked, int total)
+	[InlineData ("DoubleCoins", 7, 7, 7000 + 14000)]
+	[InlineData ("DoubleCoins", 25, 25, 21000 + 42000)]
+	[InlineData ("FreeCoins", 14, 14, 14000 + 17000)]
+	[InlineData ("FreeCoins", 25, 25, 21000 + 24000)]
+	[InlineData ("FreeCoins", 2, 5, 1500 + 4500)]
+	public void VideoButtonsPayTheFirstClearsBandOnceWatched (string button, int clicked, int unlocked, int total)
 	{
-		Screen (clicked, clicked == 25 ? 25 : 5).LevelCompleteButtonAction (button);
+		Screen (clicked, unlocked).LevelCompleteButtonAction (button);
 		Assert.Equal (total, PlayerPrefs.GetInt ("TotalScore"));
 	}
 

@@ -115,7 +115,6 @@ public class BarTests : Game
 		enemyBar.EnemyHealth = Img ("Fill");
 		enemyBar.EnemyObj = new GameObject ("Enemy");
 		enemyBar.EnemyObj.AddComponent<EnemyController> ().HealthOfTheEnemy = 120;
-		CountForTruckHit.NoOfHits = 0;
 		GameObject truck = new GameObject ("Truck");
 		truck.AddComponent<CountForTruckHit> ();
 		truck.SetActive (false);
@@ -130,12 +129,17 @@ public class BarTests : Game
 		enemyBar.EnemyObj.GetComponent<EnemyController> ().HealthOfTheEnemy = 30;
 		Touch (gate.gameObject, Tagged ("Player", "Player"));
 		Assert.True (truck.activeSelf);
+		Host.Frame ();
 		truck.SendMessage ("OnCollisionEnter", new Collision (Tagged ("Car", "CarObj").GetComponent<Collider> ()));
 		truck.SendMessage ("OnCollisionEnter", new Collision (Tagged ("Road", "Untagged").GetComponent<Collider> ()));
 		Host.Frame ();
 		Assert.Equal (0.25f, enemyBar.EnemyHealth.GetComponent<Image> ().fillAmount, 3);
 		Assert.Equal (1, CountForTruckHit.NoOfHits);
 		Assert.Equal (0.75f, truckBar.HealthBg.GetComponent<Image> ().fillAmount, 3);
+		Load ("Level2");
+		new GameObject ("Truck").AddComponent<CountForTruckHit> ();
+		Host.Frame ();
+		Assert.Equal (0, CountForTruckHit.NoOfHits);
 	}
 
 	[Fact]
@@ -253,14 +257,17 @@ public class MotionTests : Game
 public class CameraTests : Game
 {
 	[Fact]
-	public void FollowCameraSitsBehindTheVehicleAndRisesTowardItsHeight ()
+	public void FollowCameraTurnsBehindTheVehicleFacingItAndRisesTowardItsHeight ()
 	{
 		SmoothFollowCSharp follow = new GameObject ("Camera").AddComponent<SmoothFollowCSharp> ();
 		follow.Vehicle1 = new GameObject ("Car").transform;
 		follow.Vehicle1.position = new Vector3 (0, 2, 0);
+		follow.Vehicle1.eulerAngles = new Vector3 (0, 90, 0);
 		Host.Run (3);
-		Assert.Equal (-10, follow.transform.position.z, 2);
+		Assert.Equal (-10, follow.transform.position.x, 1);
+		Assert.Equal (0, follow.transform.position.z, 1);
 		Assert.InRange (follow.transform.position.y, 6.9f, 7f);
+		Assert.Equal (90, follow.transform.eulerAngles.y, 1);
 	}
 
 	[Fact]

@@ -275,6 +275,8 @@ namespace UnityEngine
 
 		/// <summary>Turns about the object's own axes, in degrees.</summary>
 		public void Rotate (float xAngle, float yAngle, float zAngle) { localRotation = localRotation * Quaternion.Euler (xAngle, yAngle, zAngle); }
+		/// <summary>Turns to face the target's position, keeping world up.</summary>
+		public void LookAt (Transform target) { rotation = Quaternion.LookRotation (target.position - position, Vector3.up); }
 
 		internal void Take (Transform old)
 		{
