@@ -6,8 +6,8 @@ using UnityEngine.SocialPlatforms;
 
 /// <summary>
 /// Runs the daily login check once per scene start: it works out whether today continues the
-/// streak, grants that day's reward at once, and shows or hides the bonus panel. Claiming it
-/// records today so that later launches on the same day skip the panel.
+/// streak, grants that day's reward at once, and shows or hides the bonus panel. Granting it
+/// records today so that later launches on the same day skip the panel and pay nothing again.
 /// </summary>
 public class DailyBonusScript : MonoBehaviour {
 	public GameObject DailyBonusObj;
@@ -38,9 +38,8 @@ public class DailyBonusScript : MonoBehaviour {
 
 	void Start () 
 	{
-		// Order matters here. GiveDailyBonus reads "Previousvalue" before ClaimBtnAction updates
-		// it, so HowManyDays shows the stored value plus one at load time, not the value after a
-		// claim.
+		// Order matters here. HowManyDays shows the stored "Previousvalue" plus one after
+		// GiveDailyBonus, which on a bonus day has already recorded today.
 		GiveDailyBonus ();
 		HowManyDays = PlayerPrefs.GetInt ("Previousvalue") + 1;
 	}
@@ -52,7 +51,8 @@ public class DailyBonusScript : MonoBehaviour {
 
 	/// <summary>
 	/// The streak is measured against an anchor day of the month stored in "TotalDays".
-	/// "DifferentDate" is today's day minus that anchor, and a claim stores "Previousvalue" =
+	/// "DifferentDate" is today's day minus that anchor, plus "ValueToAdd" carried over from
+	/// earlier months, and a claim stores "Previousvalue" =
 	/// DifferentDate + 1. The next visit continues the streak only when DifferentDate equals
 	/// Previousvalue again. Example: first run on the 10th sets the anchor to 10, so DifferentDate
 	/// is 0 and Previousvalue is 0, a match. The claim stores 1. On the 11th DifferentDate is 1, a
@@ -65,7 +65,7 @@ public class DailyBonusScript : MonoBehaviour {
 		string currentmonth = string.Format ("{0:D1}", currentdate.Month);
 		int Monthtoint = int.Parse (currentmonth);
 
-		// "TempForMonth" stays 0 until the first claim. Until then every launch re-seeds the
+		// "TempForMonth" stays 0 until the first bonus is recorded. Until then every launch re-seeds the
 		// stored month and copies "Previousvalue" into "ValueToAdd".
 		if (PlayerPrefs.GetInt ("TempForMonth") == 0) 
 		{
@@ -75,10 +75,11 @@ public class DailyBonusScript : MonoBehaviour {
 		}
 
 		// The stored month is larger than today's month, as after December rolls over to January.
-		// The stored month is only realigned here; "ValueToAdd" is left unchanged.
+		// That is a later month too, so "ValueToAdd" is carried over as below.
 		if (PlayerPrefs.GetInt ("MonthNumber") > Monthtoint) 
 		{
 			Debug.Log ("Dec Month");
+			PlayerPrefs.SetInt ("ValueToAdd", PlayerPrefs.GetInt ("Previousvalue") +(PlayerPrefs.GetInt("TotalDays")-1));
 			PlayerPrefs.SetInt ("MonthNumber", Monthtoint);
 		}
 
@@ -105,9 +106,9 @@ public class DailyBonusScript : MonoBehaviour {
 			Debug.Log("aaaaaaaaaaaaaa");
 			PlayerPrefs.SetInt("TotalDays",(numIndex));
 		}
-		// The result can be negative when today's day number is below the anchor day, for example
-		// after a month rollover. A negative value matches neither branch below.
-		PlayerPrefs.SetInt("DifferentDate",(numIndex-PlayerPrefs.GetInt("TotalDays")));
+		// After a month rollover "ValueToAdd" keeps the count going from the last claim, so the
+		// first day of the new month matches Previousvalue.
+		PlayerPrefs.SetInt("DifferentDate",(numIndex-PlayerPrefs.GetInt("TotalDays")+PlayerPrefs.GetInt("ValueToAdd")));
 		Debug.Log("DifferentDate" + PlayerPrefs.GetInt("DifferentDate"));
 
 
@@ -1798,6 +1799,11 @@ public class DailyBonusScript : MonoBehaviour {
 
 			// Set on every day the bonus panel is shown, alongside the spin reset.
 			PlayerPrefs.SetInt ("CanPlayDailyChallenge", 1);
+			// Today is recorded with its reward, as a claim records it, so a relaunch before the
+			// claim neither counts the day again nor pays it twice.
+			PlayerPrefs.SetInt ("Previousvalue", 1 + PlayerPrefs.GetInt ("DifferentDate"));
+			PlayerPrefs.SetInt ("TempForMonth", 1);
+			PlayerPrefs.SetInt ("CallTheDailyBonus", 0);
 
 			Debug.Log ("Call The Bonus Page");
 		}

@@ -10,12 +10,12 @@ public class LevelFailCounter : MonoBehaviour
 	
 	void Start()
 	{
-		InvokeRepeating("CallLevelFail", 0, 1);
+		InvokeRepeating("CallLevelFail", 1, 1);
 	}
 	
 	void CallLevelFail()
 	{
-		// A starting value of zero or less sends the player to the fail screen on the first tick.
+		// A starting value of one or less sends the player to the fail screen on the first tick, a second in.
 		LevelFailCounteValue = LevelFailCounteValue - 1;
 		if (LevelFailCounteValue <= 0)
 		{

@@ -49,15 +49,13 @@ public class LevelSelection : MonoBehaviour {
 						Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 						RaycastHit hit;
 						if (Physics.Raycast (ray, out hit)) {
-								// The loop runs i from 0 to AllLevels.Length inclusive and matches
-								// collider names "Level0" through "Level25".
-								for (int i=0; i<=AllLevels.Length; i++) {
-										// The click sound sits inside the loop, so it plays once
-										// for each value of i while music is enabled.
 										if(PlayerPrefs.GetInt("MusicBool")==1)
 						{
 							SoundController.Static.PlayClickSound();
 						}
+								// The loop runs i from 0 to AllLevels.Length inclusive and matches
+								// collider names "Level0" through "Level25".
+								for (int i=0; i<=AllLevels.Length; i++) {
 										if (hit.collider.gameObject.name == "Level" + i) {
 						            
 												     // Stores the raw button number, not the scene

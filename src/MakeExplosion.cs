@@ -14,19 +14,19 @@ public class MakeExplosion : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Retries the lookup every frame until an object named Player exists.
+        // Retries the lookup every frame until an object named Player exists, and measures only then.
         if (!PlayerObj)
         {
             PlayerObj = GameObject.Find("Player");
         }
-        Dist = Vector3.Distance(this.gameObject.transform.position, PlayerObj.gameObject.transform.position);
+        if (PlayerObj) Dist = Vector3.Distance(this.gameObject.transform.position, PlayerObj.gameObject.transform.position);
     }
     void OnCollisionEnter(Collision Coll)
     {
         if (Coll.gameObject.name == "Road")
         {
             // Only a landing within 5 units of the player costs it 10 health.
-            if (Dist < 5)
+            if (PlayerObj && Dist < 5)
             {
                 PlayerObj.gameObject.GetComponent<PlayerController>().HealthOfThePlayer = PlayerObj.gameObject.GetComponent<PlayerController>().HealthOfThePlayer - 10f;
                 Debug.Log("ReduceHealth");

@@ -1125,10 +1125,11 @@ public class PlayerController : MonoBehaviour
                 if (TempBoolForHit == true)
                 {
                     // Random.Range with int bounds excludes the upper bound, so this picks
-                    // HitResponce1 to HitResponce3. TempBoolForHit is not cleared in this branch.
+                    // HitResponce1 to HitResponce3.
                     int RandHitValue = UnityEngine.Random.Range(1, 4);
                     m_Animator.CrossFade("HitResponce" + RandHitValue, 0.25f);
 
+                    TempBoolForHit = false;
                     Invoke("MakeTempBoolTrue", 0.8f);
 
                 }

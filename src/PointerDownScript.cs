@@ -3,9 +3,10 @@ using UnityEngine.EventSystems;
 
 /// <summary>
 /// Pressing starts when the pointer enters the control, not on pointer down, so a finger sliding
-/// onto the button counts as a press.
+/// onto the button counts as a press. Its pointer-up goes to the control pressed first, so the
+/// pointer leaving (as a lifted finger does) ends the press too.
 /// </summary>
-public class PointerDownScript : MonoBehaviour ,IPointerUpHandler, IPointerEnterHandler
+public class PointerDownScript : MonoBehaviour ,IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler
 {
 
 	public bool pressing = false;
@@ -19,11 +20,16 @@ public class PointerDownScript : MonoBehaviour ,IPointerUpHandler, IPointerEnter
 	#region IPointerUpHandler implementation
 	public void OnPointerUp (PointerEventData eventData)
 	{
-		// Only a pointer-up clears the flag; moving off the button without lifting leaves it true.
 		pressing = false;
 
 	}
 
+	#endregion
+	#region IPointerExitHandler implementation
+	public void OnPointerExit (PointerEventData eventData)
+	{
+		pressing = false;
+	}
 	#endregion
 
 

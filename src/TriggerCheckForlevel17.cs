@@ -40,7 +40,7 @@ public class TriggerCheckForlevel17 : MonoBehaviour
 				}
 				Camera.gameObject.SetActive(true);
 				Explosion.gameObject.SetActive(true);
-				HudObj.gameObject.SetActive(false);
+				if( HudObj ) HudObj.gameObject.SetActive(false);
 				MapObj.gameObject.SetActive(false);
 				Helicopter.gameObject.SetActive(false);
 				

@@ -42,7 +42,7 @@ public class UiManager : MonoBehaviour
 		// PunchValue 0..100 maps to fill 0..1; for example 45 gives 0.45, and any value of 100 or
 		// more fills the bar.
 		SuperPowerImg.gameObject.GetComponent<Image>().fillAmount =  PlayerPrefs.GetInt("PunchValue")*0.01f;
-		HealthOfPlayer.gameObject.GetComponent<Image>().fillAmount = PlayerObj.gameObject.GetComponent<PlayerController>().HealthOfThePlayer*0.01f;
+		if( PlayerObj ) HealthOfPlayer.gameObject.GetComponent<Image>().fillAmount = PlayerObj.gameObject.GetComponent<PlayerController>().HealthOfThePlayer*0.01f;
 		
 		if( PlayerPrefs.GetInt("CanLift") == 1)
 		{

@@ -79,6 +79,8 @@ public class dREduceDrawCall : MonoBehaviour
 				triangleCurrentSize += mss.triangles.Length;
 			}
 			
+			// Past 65535 vertices the indices need 32 bits.
+			if (verts > 65535) m.indexFormat = UnityEngine.Rendering.IndexFormat.UInt32;
 			m.vertices = vertlist;
 			m.triangles = trilist;
 			

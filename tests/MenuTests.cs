@@ -79,6 +79,31 @@ public class DailyBonusTests : Game
 	}
 
 	[Fact]
+	public void RelaunchBeforeTheClaimPaysNothingAgain ()
+	{
+		Screen ();
+		Load ("Menu");
+		DailyBonusScript daily = Screen ();
+		Assert.Equal (1, PlayerPrefs.GetInt ("CurrentDayCount"));
+		Assert.Equal (1000, PlayerPrefs.GetInt ("TotalScore"));
+		Assert.False (daily.DailyBonusObj.activeSelf);
+	}
+
+	/// <summary>Last claim on the 31st of the month before, stored as that month or, after December, as a later number.</summary>
+	[Theory]
+	[InlineData (-1)]
+	[InlineData (11)]
+	public void FirstVisitOfANewMonthShowsTheBonus (int storedMonthOffset)
+	{
+		Claimed (0, 12, 3);
+		PlayerPrefs.SetInt ("TotalDays", 20);
+		PlayerPrefs.SetInt ("MonthNumber", DateTime.UtcNow.Month + storedMonthOffset);
+		DailyBonusScript daily = Screen ();
+		Assert.True (daily.DailyBonusObj.activeSelf);
+		Assert.Equal (DateTime.UtcNow.Day == 1 ? 4 : 1, PlayerPrefs.GetInt ("CurrentDayCount"));
+	}
+
+	[Fact]
 	public void SkippedDayStartsTheStreakAgain ()
 	{
 		Claimed (3, 2, 4);

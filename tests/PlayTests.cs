@@ -246,6 +246,19 @@ public class HeroTests : Game
 	}
 
 	[Fact]
+	public void HudWaitsForAPlayerThatComesLater ()
+	{
+		Sound ();
+		hud = Hud ();
+		Host.Frame ();
+		hero = Hero ();
+		hero.HealthOfThePlayer = 40;
+		Host.Frame ();
+		Host.Frame ();
+		Assert.Equal (0.4f, hud.HealthOfPlayer.GetComponent<Image> ().fillAmount, 3);
+	}
+
+	[Fact]
 	public void HudFollowsThePlayerAndItsButtonsPauseAndLeave ()
 	{
 		Level ();

@@ -99,7 +99,7 @@ public class TimerTests : Game
 		Assert.NotNull (GameObject.Find ("Kept"));
 		Assert.Null (GameObject.Find ("Next"));
 		new GameObject ("Counter").AddComponent<LevelFailCounter> ().LevelFailCounteValue = 3;
-		Host.Run (1.9f);
+		Host.Run (2.9f);
 		Assert.Equal ("Story", Application.loadedLevelName);
 		Host.Run (0.2f);
 		Assert.Equal ("LevelFail", Application.loadedLevelName);
@@ -162,12 +162,13 @@ public class HazardTests : Game
 	[Fact]
 	public void BombLandingNearThePlayerCostsTenAndExplodes ()
 	{
-		Sound ();
-		PlayerController hero = Hero ();
 		MakeExplosion bomb = new GameObject ("Bomb").AddComponent<MakeExplosion> ();
 		bomb.Explosion = new GameObject ("Blast");
 		bomb.Explosion.SetActive (false);
 		bomb.transform.position = new Vector3 (0, 0, 3);
+		Host.Frame ();
+		Sound ();
+		PlayerController hero = Hero ();
 		Host.Frame ();
 		bomb.gameObject.SendMessage ("OnCollisionEnter", new Collision (Tagged ("Road", "Untagged").GetComponent<Collider> ()));
 		Assert.Equal (90, hero.HealthOfThePlayer);
@@ -197,19 +198,23 @@ public class HazardTests : Game
 		Assert.False (car.activeSelf);
 	}
 
-	[Fact]
-	public void EnemyReachingTheLevel17TriggerFailsTheLevel ()
+	[Theory]
+	[InlineData (true)]
+	[InlineData (false)]
+	public void EnemyReachingTheLevel17TriggerFailsTheLevel (bool withHud)
 	{
 		Hero ();
-		TriggerCheckForlevel17 trigger = Make<TriggerCheckForlevel17> ();
+		TriggerCheckForlevel17 trigger = withHud ? Make<TriggerCheckForlevel17> () : Make<TriggerCheckForlevel17> (null, "HudObj");
 		Host.Frame ();
 		GameObject enemy = new GameObject ("Enemy");
 		GameObject body = Tagged ("Body", "Untagged");
 		body.transform.parent = enemy.transform;
 		Touch (trigger.gameObject, Tagged ("Car", "CarObj"));
-		Assert.True (trigger.HudObj.activeSelf);
+		Assert.True (trigger.MapObj.activeSelf);
 		Touch (trigger.gameObject, body);
-		Assert.False (trigger.HudObj.activeSelf);
+		if (withHud) Assert.False (trigger.HudObj.activeSelf);
+		Assert.False (trigger.MapObj.activeSelf);
+		Assert.False (trigger.Helicopter.activeSelf);
 		Assert.True (trigger.Explosion.activeSelf);
 		Host.Run (2.1f);
 		Assert.Equal ("LevelFail", Application.loadedLevelName);
@@ -278,6 +283,10 @@ public class CameraTests : Game
 		Host.Run (3);
 		Assert.False (lockOn.GetComponent<FreeForm> ().cameraEnabled);
 		Assert.InRange (lockOn.transform.eulerAngles.y, 85, 90.01f);
+		UnityEngine.Object.Destroy (lockOn.followTarget.gameObject);
+		Host.Frame ();
+		Host.Frame ();
+		Assert.True (lockOn.GetComponent<FreeForm> ().cameraEnabled);
 	}
 }
 
@@ -304,6 +313,9 @@ public class TouchTests : Game
 		Assert.True (button.pressing);
 		button.OnPointerUp (null);
 		Assert.False (button.pressing);
+		button.OnPointerEnter (null);
+		button.OnPointerExit (null);
+		Assert.False (button.pressing);
 		Test held = new GameObject ("Held").AddComponent<Test> ();
 		held.OnPointerDown (null);
 		Host.Frame ();
@@ -323,22 +335,40 @@ public class MeshTests : Game
 		return go;
 	}
 
-	[Fact]
-	public void ChildrenMeshesMergeInWorldSpaceAndHide ()
+	/// <summary>The parts under a street that merges them, after its first frame; the merged mesh.</summary>
+	static Mesh Merged (params GameObject[] parts)
 	{
 		dREduceDrawCall root = new GameObject ("Street").AddComponent<dREduceDrawCall> ();
 		root.EmptyCombinedPrefab = new GameObject ("Combined");
 		root.EmptyCombinedPrefab.AddComponent<MeshFilter> ();
-		GameObject a = Quad ("A", new Vector3 (10, 0, 0)), b = Quad ("B", new Vector3 (0, 0, 5));
-		a.transform.parent = root.transform;
-		b.transform.parent = root.transform;
+		foreach (GameObject part in parts) part.transform.parent = root.transform;
 		Host.Frame ();
-		Mesh merged = GameObject.Find ("Combined(Clone)").GetComponent<MeshFilter> ().mesh;
+		return GameObject.Find ("Combined(Clone)").GetComponent<MeshFilter> ().mesh;
+	}
+
+	[Fact]
+	public void ChildrenMeshesMergeInWorldSpaceAndHide ()
+	{
+		GameObject a = Quad ("A", new Vector3 (10, 0, 0)), b = Quad ("B", new Vector3 (0, 0, 5));
+		Mesh merged = Merged (a, b);
 		Assert.Equal (6, merged.vertexCount);
 		Assert.Equal (new Vector3 (11, 0, 0), merged.vertices [1]);
 		Assert.Equal (new Vector3 (0, 1, 5), merged.vertices [5]);
 		Assert.Equal (new[] { 0, 1, 2, 3, 4, 5 }, merged.triangles);
 		Assert.False (a.activeSelf);
+	}
+
+	[Fact]
+	public void MergedMeshPastSixteenBitIndicesKeepsEveryVertex ()
+	{
+		GameObject a = Quad ("A", Vector3.zero), b = Quad ("B", Vector3.zero);
+		foreach (GameObject part in new[] { a, b }) {
+			part.GetComponent<MeshFilter> ().mesh.vertices = new Vector3[40000];
+			part.GetComponent<MeshFilter> ().mesh.triangles = new[] { 0, 1, 39999 };
+		}
+		Mesh merged = Merged (a, b);
+		Assert.Equal (80000, merged.vertexCount);
+		Assert.Equal (79999, merged.triangles [5]);
 	}
 
 	[Fact]

@@ -36,6 +36,10 @@ namespace ThirdPersonCamera
 				Quaternion lookRotation = Quaternion.LookRotation(lookDir, Vector3.up);
 				cc.transform.rotation = Quaternion.Slerp(cc.transform.rotation, lookRotation, Time.deltaTime * rotationSpeed);
 			}
+			else
+			{
+				ff.cameraEnabled = true;
+			}
 		}
 	}
 }

@@ -1,7 +1,7 @@
 // Stand-in for Unity's built-in components and assets: Animator (parameters, layer weights and
 // a current state that returns to "Grounded" after a second), Rigidbody (velocity moved each
 // frame; no simulated physics), colliders, Physics.Raycast against BoxColliders, Camera,
-// AudioSource (logs what it plays), meshes, materials, clips and sprites as plain named objects.
+// AudioSource (logs what it plays), meshes (16-bit indices by default), materials, clips and sprites as plain named objects.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -159,7 +159,19 @@ namespace UnityEngine
 
 	public class Mesh : Object
 	{
-		public Vector3[] vertices = new Vector3[0];
+		Vector3[] points = new Vector3[0];
+		public Rendering.IndexFormat indexFormat;
+		/// <summary>As in Unity, a mesh with 16-bit indices refuses more than 65535 vertices and keeps its old ones.</summary>
+		public Vector3[] vertices {
+			get { return points; }
+			set {
+				if (indexFormat == Rendering.IndexFormat.UInt16 && value.Length > 65535) {
+					Debug.LogError ("Mesh.vertices is too large for 16-bit indices");
+					return;
+				}
+				points = value;
+			}
+		}
 		public int[] triangles = new int[0];
 		public int vertexCount { get { return vertices.Length; } }
 	}
@@ -168,4 +180,9 @@ namespace UnityEngine
 	{
 		public Mesh mesh;
 	}
+}
+
+namespace UnityEngine.Rendering
+{
+	public enum IndexFormat { UInt16, UInt32 }
 }

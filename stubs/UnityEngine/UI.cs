@@ -26,6 +26,7 @@ namespace UnityEngine.EventSystems
 	public interface IPointerDownHandler { void OnPointerDown (PointerEventData eventData); }
 	public interface IPointerUpHandler { void OnPointerUp (PointerEventData eventData); }
 	public interface IPointerEnterHandler { void OnPointerEnter (PointerEventData eventData); }
+	public interface IPointerExitHandler { void OnPointerExit (PointerEventData eventData); }
 }
 
 // Social platforms: imported by the daily bonus script, which uses none of its members.
