@@ -210,6 +210,7 @@ public class HazardTests : Game
 		GameObject body = Tagged ("Body", "Untagged");
 		body.transform.parent = enemy.transform;
 		Touch (trigger.gameObject, Tagged ("Car", "CarObj"));
+		if (withHud) Assert.True (trigger.HudObj.activeSelf);
 		Assert.True (trigger.MapObj.activeSelf);
 		Touch (trigger.gameObject, body);
 		if (withHud) Assert.False (trigger.HudObj.activeSelf);

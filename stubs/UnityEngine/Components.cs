@@ -1,7 +1,8 @@
 // Stand-in for Unity's built-in components and assets: Animator (parameters, layer weights and
 // a current state that returns to "Grounded" after a second), Rigidbody (velocity moved each
 // frame; no simulated physics), colliders, Physics.Raycast against BoxColliders, Camera,
-// AudioSource (logs what it plays), meshes (16-bit indices by default), materials, clips and sprites as plain named objects.
+// AudioSource (logs what it plays), meshes (16-bit indices by default), materials, clips and
+// sprites as plain named objects.
 using System.Collections.Generic;
 
 namespace UnityEngine
