@@ -14,9 +14,9 @@ public class BakeTexturesAtRuntime : MonoBehaviour {
 			textureBaker.textureBakeResults = ScriptableObject.CreateInstance<MB2_TextureBakeResults>();
 			textureBaker.resultMaterial = new Material(Shader.Find("Diffuse"));
 			// The timing covers atlas creation only, not the mesh combine.
-			float tt = Time.realtimeSinceStartup;
+			float startTime = Time.realtimeSinceStartup;
 			textureBaker.CreateAtlases();
-			elapsedTime = Time.realtimeSinceStartup - tt;
+			elapsedTime = Time.realtimeSinceStartup - startTime;
 			// Clears the old combine, then uses the results just baked, so this must follow
 			// CreateAtlases.
 			meshBaker.ClearMesh();

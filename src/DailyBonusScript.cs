@@ -60,43 +60,40 @@ public class DailyBonusScript : MonoBehaviour {
 	/// </summary>
 	void GiveDailyBonus()
 	{
-		// The "{0:D1}" format and int.Parse round-trip returns the same month number (1–12).
-		// Monthtoint is that plain integer.
-		string currentmonth = string.Format ("{0:D1}", currentdate.Month);
-		int Monthtoint = int.Parse (currentmonth);
+		// Today's month number (1–12).
+		int monthNumber = currentdate.Month;
 
 		// "TempForMonth" stays 0 until the first bonus is recorded. Until then every launch re-seeds the
 		// stored month and copies "Previousvalue" into "ValueToAdd".
 		if (PlayerPrefs.GetInt ("TempForMonth") == 0) 
 		{
 			Debug.Log ("FirstMonth");
-			PlayerPrefs.SetInt ("MonthNumber", Monthtoint);
+			PlayerPrefs.SetInt ("MonthNumber", monthNumber);
 			PlayerPrefs.SetInt ("ValueToAdd", PlayerPrefs.GetInt ("Previousvalue"));
 		}
 
 		// The stored month is larger than today's month, as after December rolls over to January.
 		// That is a later month too, so "ValueToAdd" is carried over as below.
-		if (PlayerPrefs.GetInt ("MonthNumber") > Monthtoint) 
+		if (PlayerPrefs.GetInt ("MonthNumber") > monthNumber) 
 		{
 			Debug.Log ("Dec Month");
 			PlayerPrefs.SetInt ("ValueToAdd", PlayerPrefs.GetInt ("Previousvalue") +(PlayerPrefs.GetInt("TotalDays")-1));
-			PlayerPrefs.SetInt ("MonthNumber", Monthtoint);
+			PlayerPrefs.SetInt ("MonthNumber", monthNumber);
 		}
 
 		// Entering a later month stores "ValueToAdd" = Previousvalue + TotalDays - 1. Example:
 		// Previousvalue 5 and anchor 28 give 32.
-		if (Monthtoint > PlayerPrefs.GetInt ("MonthNumber")) 
+		if (monthNumber > PlayerPrefs.GetInt ("MonthNumber")) 
 		{
 			Debug.Log ("NextMonth");
 			PlayerPrefs.SetInt ("ValueToAdd", PlayerPrefs.GetInt ("Previousvalue") +(PlayerPrefs.GetInt("TotalDays")-1));
-			PlayerPrefs.SetInt ("MonthNumber", Monthtoint);
+			PlayerPrefs.SetInt ("MonthNumber", monthNumber);
 		}
 
 
-		string currentday = string.Format ("{0:D1}", currentdate.Day);
 		// Day of the month, 1–31. It is the only date part the streak arithmetic uses.
-		int numIndex = int.Parse(currentday);
-		Debug.Log ("DayNumber" + numIndex);
+		int dayNumber = currentdate.Day;
+		Debug.Log ("DayNumber" + dayNumber);
 
 		// Both keys read 0 only before any claim, or when today falls on the anchor day before the
 		// first claim. In that case the anchor is re-set to today, so DifferentDate becomes 0 and
@@ -104,11 +101,11 @@ public class DailyBonusScript : MonoBehaviour {
 		if(PlayerPrefs.GetInt("DifferentDate")==0 && PlayerPrefs.GetInt("Previousvalue")==0)
 		{
 			Debug.Log("aaaaaaaaaaaaaa");
-			PlayerPrefs.SetInt("TotalDays",(numIndex));
+			PlayerPrefs.SetInt("TotalDays",(dayNumber));
 		}
 		// After a month rollover "ValueToAdd" keeps the count going from the last claim, so the
 		// first day of the new month matches Previousvalue.
-		PlayerPrefs.SetInt("DifferentDate",(numIndex-PlayerPrefs.GetInt("TotalDays")+PlayerPrefs.GetInt("ValueToAdd")));
+		PlayerPrefs.SetInt("DifferentDate",(dayNumber-PlayerPrefs.GetInt("TotalDays")+PlayerPrefs.GetInt("ValueToAdd")));
 		Debug.Log("DifferentDate" + PlayerPrefs.GetInt("DifferentDate"));
 
 

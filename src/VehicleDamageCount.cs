@@ -35,10 +35,10 @@ public class VehicleDamageCount : MonoBehaviour
 		if( Level3CarExplosion )
 		{
 			Level3CarExplosion.gameObject.SetActive(true);
-			Transform tt = Level3CarExplosion.gameObject.transform.parent;
+			Transform explosionParent = Level3CarExplosion.gameObject.transform.parent;
 			// Unparented first so deactivating the old parent does not also hide the explosion.
 			Level3CarExplosion.transform.parent = null;
-			tt.gameObject.SetActive(false);
+			explosionParent.gameObject.SetActive(false);
 		}
 	}
 }
